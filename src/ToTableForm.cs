@@ -35,15 +35,13 @@ namespace LorleRia.JsonToTable
                 string csb_code = jsonData["csbCode"].ToString();
                 string message = jsonData["message"].ToString();
                 string requestId = jsonData["requestId"].ToString();
-                // The nested path is read before the success check, so a response without
-                // body.output.medinsinfo throws even when it reports failure.
-                string medinsinfo = jsonData["body"]["output"]["medinsinfo"].ToString();
 
                 // The JSON integer 200 turns into the string "200", which is why a string
                 // comparison works here.
                 if (code == "200" && message == "SUCCESS")
                 {
                     button1.Text = requestId;
+                    string medinsinfo = jsonData["body"]["output"]["medinsinfo"].ToString();
 
                     // Without a target type this returns a JArray, which the grid binds to
                     // directly.

@@ -50,5 +50,20 @@ namespace LorleRia.JsonToTable.Tests
                 Assert.Equal("r-two", button.Text);
             }
         }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("{\"body\":{},\"code\":500,\"csbCode\":500,\"message\":\"FAIL\",\"requestId\":\"r-fail\",\"state\":{}}")]
+        public void AResponseThatIsBlankOrNotSuccessLeavesTheTableAndButton(string rtn)
+        {
+            using (var form = new ToTableForm())
+            {
+                SetRtn(form, rtn);
+                form.Show();
+
+                Assert.Empty(Find<DataGridView>(form, "dataGridView1").Rows);
+                Assert.Equal("button1", Find<Button>(form, "button1").Text);
+            }
+        }
     }
 }
